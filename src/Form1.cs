@@ -6,12 +6,7 @@ namespace PicrossMobile
 	using System.Windows.Forms;
     using System.Threading;
     using Microsoft.WindowsCE.Forms;
-    using PicrossMobile.PicrossGame.WebSynchronization;
     using PicrossMobile.PicrossGame;
-    using PicrossMobile.PicrossGame.Game;
-    using DORLAVO.BasicScreen;
-    using DORLAVO.ToolKit;
-    using DORLAVO.StandardScreen;
 
 	/// <summary>
 	/// Description of Form1.

@@ -31,7 +31,7 @@ namespace PicrossMobile
             levelsExtra = new List<LevelFile>();
             RecordData.Load();
             string path = Program.GetPath();
-            string[] files = Directory.GetFiles(path + @"\Levels", "*.lxm");
+            string[] files = Directory.GetFiles(Path.Combine(path, "Levels"), "*.lxm");
             foreach (string file in files)
             {
                 LevelFile f = LevelFile.Load(file);

@@ -12,7 +12,7 @@ namespace PicrossMobile
         public static string GetPath()
         {
             string exePath = Assembly.GetExecutingAssembly().GetName().CodeBase;
-            exePath = Path.GetDirectoryName(exePath);
+            exePath = Path.GetDirectoryName(new Uri(exePath).LocalPath);
             return exePath;
         }
 

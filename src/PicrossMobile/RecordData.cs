@@ -25,7 +25,7 @@ namespace PicrossMobile
          public static void Load()
          {
              string path = Program.GetPath();
-             path += @"\records.xml";
+             path = Path.Combine(path, "records.xml");
              XmlSerializer serial = new XmlSerializer(records.GetType(), new Type[] { typeof(Record) });
              if (File.Exists(path))
              {
@@ -41,7 +41,7 @@ namespace PicrossMobile
          public static void Reset()
          {
              string path = Program.GetPath();
-             path += @"\records.xml";
+             path = Path.Combine(path, "records.xml");
              if (File.Exists(path))
              {
                  File.Delete(path);
@@ -52,7 +52,7 @@ namespace PicrossMobile
          public static void Save()
          {
              string path = Program.GetPath();
-             path += @"\records.xml";
+             path = Path.Combine(path, "records.xml");
              XmlSerializer serial = new XmlSerializer(records.GetType(), new Type[] { typeof(Record) });
              using (FileStream stream = new FileStream(path, FileMode.Create))
              {
