@@ -62,6 +62,8 @@ namespace PicrossMobile
             PicrossGame.Game.MainGame.NewGame(level);
             PicrossGame.Game.MainGame.StartGame();
             renderer = new GameRenderer(gameScreen.Width, gameScreen.Height);
+            cboMode_SelectedIndexChanged(cboMode, EventArgs.Empty);
+            labelLife.Text = "Life:" + PicrossGame.Game.MainGame.Life;
             gameScreen.Image = renderer.Draw();
             SetMenu(EnumMenu.Game);
         }
@@ -879,7 +881,7 @@ namespace PicrossMobile
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.ClientSize = new System.Drawing.Size(1200, 294);
+            this.ClientSize = new System.Drawing.Size(240, 294);
             this.ControlBox = false;
             this.Controls.Add(this.mainPanel);
             this.KeyPreview = true;

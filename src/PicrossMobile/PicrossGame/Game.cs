@@ -109,6 +109,7 @@ namespace PicrossMobile.PicrossGame
             if (field != null)
             {
                 this.DefaultSetting();
+                field.Reset();
                 startTime = Environment.TickCount;
             }
         }
