@@ -103,7 +103,7 @@ namespace PicrossMobile
         public static ProxySetting LoadSetting()
         {
             string path = Program.GetPath();
-            path += @"\proxySetting.xml";
+            path = Path.Combine(path, "proxySetting.xml");
             ProxySetting obj = new ProxySetting();
             XmlSerializer serial = new XmlSerializer(obj.GetType());
             if (File.Exists(path))
@@ -119,7 +119,7 @@ namespace PicrossMobile
         public void Save()
         {
             string path = Program.GetPath();
-            path += @"\proxySetting.xml";
+            path = Path.Combine(path, "proxySetting.xml");
             XmlSerializer serial = new XmlSerializer(this.GetType());
             using (FileStream stream = new FileStream(path, FileMode.Create))
             {

@@ -28,7 +28,7 @@ namespace PicrossMobile
             if (!GameSetting.SoundOn)
                 return;
 
-            string path = Path.Combine(Path.Combine(Program.GetPath(), "Sounds"), name);
+            string path = Path.Combine(Program.GetPath(), "Sounds", name);
             System.Media.SoundPlayer player = new System.Media.SoundPlayer(path);
             player.Play();
         }

@@ -13,15 +13,15 @@ namespace PicrossMobile
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 string exePath = Program.GetPath();
                 int version = 1;
-                if (File.Exists(exePath + @"\Levels\Version.txt") == true)
+                if (File.Exists(Path.Combine(exePath, "Levels", "Version.txt")) == true)
                 {
-                    using (StreamReader sr = new StreamReader(exePath + @"\Levels\Version.txt"))
+                    using (StreamReader sr = new StreamReader(Path.Combine(exePath, "Levels", "Version.txt")))
                     {
                         version = Convert.ToInt32(sr.ReadLine());
                     }
                 }
                 else
-                    using (StreamWriter sw = new StreamWriter(exePath + @"\Levels\Version.txt", false))
+                    using (StreamWriter sw = new StreamWriter(Path.Combine(exePath, "Levels", "Version.txt"), false))
                     {
                         sw.WriteLine(1);
                     }
@@ -36,13 +36,13 @@ namespace PicrossMobile
                 {
                     return "No Update Available";
                 }
-                using (FileStream write = new FileStream(exePath + @"\pack.pk", System.IO.FileMode.Create))
+                using (FileStream write = new FileStream(Path.Combine(exePath, "pack.pk"), System.IO.FileMode.Create))
                 {
                     write.Write(data, 0, data.Length);
 
                 }
 
-                ExtractPack(exePath + @"\pack.pk", exePath + @"\levels");
+                ExtractPack(Path.Combine(exePath, "pack.pk"), Path.Combine(exePath, "Levels"));
                 return "";
 
             }
@@ -69,7 +69,7 @@ namespace PicrossMobile
                 byte[] buffer = new byte[4096];
                 while ((entry = zip.GetNextEntry()) != null)
                 {
-                    string name = entry.Name.Replace('/', '\\');
+                    string name = entry.Name.Replace('/', Path.DirectorySeparatorChar);
                     if (name.Length == 0)
                         continue;
                     if (!IsRelativeInside(name))
@@ -100,7 +100,7 @@ namespace PicrossMobile
         {
             if (Path.IsPathRooted(name) || name.IndexOf(':') >= 0)
                 return false;
-            foreach (string part in name.Split('\\'))
+            foreach (string part in name.Split(Path.DirectorySeparatorChar))
             {
                 if (part.Trim() == "..")
                     return false;
