@@ -55,6 +55,7 @@ namespace PicrossMobile.Tests
         [Fact]
         public void SettingThePictureWinsAndKeepsTheRecord()
         {
+            RecordData.Records = new List<Record>();
             Begin();
             SetPicture();
 
