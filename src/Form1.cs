@@ -212,6 +212,7 @@ namespace PicrossMobile
                         case DialogBoxResponse.Replay:
                             PicrossGame.Game.MainGame.RestartGame();
                             gameScreen.Image = renderer.Draw();
+                            labelLife.Text = "Life:" + PicrossGame.Game.MainGame.Life;
                             break;
                         case DialogBoxResponse.SelectLevel:
                             SetMenu(EnumMenu.LevelSelect);
