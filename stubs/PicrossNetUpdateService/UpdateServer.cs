@@ -46,7 +46,9 @@ namespace PicrossNetUpdateService
             listener.Stop();
         }
 
-        // answers one call a connection until Stop
+        // answers one call a connection until Stop; under Mono, Stop may end the
+        // wait with a SocketException, an ObjectDisposedException or, before the
+        // wait, an InvalidOperationException
         public void Run()
         {
             while (true)
@@ -57,6 +59,10 @@ namespace PicrossNetUpdateService
                     client = listener.AcceptTcpClient();
                 }
                 catch (SocketException)
+                {
+                    return;
+                }
+                catch (InvalidOperationException)
                 {
                     return;
                 }
