@@ -66,6 +66,10 @@ namespace PicrossMobile.Tests
             Record rec = RecordData.FoundRecord("Test Steps");
             Assert.NotNull(rec);
             Assert.Equal(new DateTime().AddMilliseconds(Game.MainGame.TimeElapsed), rec.Time);
+
+            Game.MainGame.PauseGame();
+            Game.MainGame.ResumeGame();
+            Assert.True(Game.MainGame.Winner);
         }
 
         [Fact]

@@ -79,6 +79,7 @@ namespace PicrossMobile
                     DrawCell(g, boxSize, scheme,  j, i);
                 }
             }
+            g.Dispose();
             flip = !flip;
             return bit;
         }
@@ -125,6 +126,7 @@ namespace PicrossMobile
 
 
             }
+            graphicSrc.Dispose();
             flip = !flip;
             return bitSrc;
         }

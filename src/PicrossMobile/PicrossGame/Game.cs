@@ -138,7 +138,7 @@ namespace PicrossMobile.PicrossGame
         {
             if (field != null)
             {
-                if (state != EnumGameState.Paused)
+                if (state == EnumGameState.Play)
                 {
                     state = EnumGameState.Paused;
                     startPauseTime = Environment.TickCount;
