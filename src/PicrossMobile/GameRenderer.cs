@@ -43,14 +43,14 @@ namespace PicrossMobile
             this.height = height;
             bitA = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             bitB = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            int temp1, temp2, temp3;
-            GetScreenSize(out temp1, out temp2, out temp3);
+            int cellW, cellH, boxSize;
+            GetScreenSize(out cellW, out cellH, out boxSize);
             int fontSize = 24;
             Graphics g = System.Drawing.Graphics.FromImage(bitA);
             while (true)
             {                
-                SizeF teste = g.MeasureString("00", new Font("Arial",fontSize, FontStyle.Regular));
-                if (teste.Width <= temp3 && teste.Height <= temp3)
+                SizeF textSize = g.MeasureString("00", new Font("Arial",fontSize, FontStyle.Regular));
+                if (textSize.Width <= boxSize && textSize.Height <= boxSize)
                     break;        
                 fontSize--;
             }
@@ -198,8 +198,7 @@ namespace PicrossMobile
         {
             cellW = Game.MainGame.Field.MaxRowsTag + Game.MainGame.Field.Width;
             cellH = Game.MainGame.Field.MaxColumnTag + Game.MainGame.Field.Height;
-            int temp = Math.Max(cellW, cellH);
-            size = width / temp;
+            size = width / Math.Max(cellW, cellH);
         }
 
         public bool Click(int x, int y, out string message)
@@ -210,14 +209,14 @@ namespace PicrossMobile
             int cellW, cellH, boxSize;
             GetScreenSize(out cellW, out cellH, out boxSize);
 
-            int xx = x / boxSize;
-            int yy = y / boxSize;
+            int cellX = x / boxSize;
+            int cellY = y / boxSize;
 
-            if (xx < 0 || xx > cellW - 1 || yy < 0 || yy > cellH - 1)
+            if (cellX < 0 || cellX > cellW - 1 || cellY < 0 || cellY > cellH - 1)
                 return false;
             
             GameScheme scheme = Game.MainGame.Field;
-            if ((xx >= scheme.MaxRowsTag) && (yy >= scheme.MaxColumnTag))
+            if ((cellX >= scheme.MaxRowsTag) && (cellY >= scheme.MaxColumnTag))
             {
                 BoxState[,] before = new BoxState[scheme.Width, scheme.Height];
                 for (int row = 0; row < scheme.Height; row++)
@@ -233,24 +232,24 @@ namespace PicrossMobile
                 switch (clickEvent)
                 {
                     case ClickType.Tile:
-                        boxS = Game.MainGame.Click(xx - scheme.MaxRowsTag, yy - scheme.MaxColumnTag, out changed);
+                        boxS = Game.MainGame.Click(cellX - scheme.MaxRowsTag, cellY - scheme.MaxColumnTag, out changed);
                         if (boxS == BoxState.Error)
                         {
                             SoundPlayer.PlayError();
                         }
                         break;
                     case ClickType.Flags:
-                        boxS = Game.MainGame.SetFlags(xx - scheme.MaxRowsTag, yy - scheme.MaxColumnTag);
+                        boxS = Game.MainGame.SetFlags(cellX - scheme.MaxRowsTag, cellY - scheme.MaxColumnTag);
                         break;
                     case ClickType.Remove:
-                        boxS = Game.MainGame.DropFlags(xx - scheme.MaxRowsTag, yy - scheme.MaxColumnTag);
+                        boxS = Game.MainGame.DropFlags(cellX - scheme.MaxRowsTag, cellY - scheme.MaxColumnTag);
                         break;
                     default:
                         break;
                 }
                 Game.MainGame.Field.CheckVictory();
-                Game.MainGame.Field.CheckColumn(xx - scheme.MaxRowsTag);
-                Game.MainGame.Field.CheckRow(yy - scheme.MaxColumnTag);
+                Game.MainGame.Field.CheckColumn(cellX - scheme.MaxRowsTag);
+                Game.MainGame.Field.CheckRow(cellY - scheme.MaxColumnTag);
 
                 pointList.Clear();
                 for (int row = 0; row < scheme.Height; row++)
@@ -265,16 +264,16 @@ namespace PicrossMobile
                 return changed;
             }
 
-            if (xx >= scheme.MaxRowsTag && yy < scheme.MaxColumnTag)
+            if (cellX >= scheme.MaxRowsTag && cellY < scheme.MaxColumnTag)
             {
-                int value = scheme.GetColumnTag(xx - scheme.MaxRowsTag)[yy];
+                int value = scheme.GetColumnTag(cellX - scheme.MaxRowsTag)[cellY];
                 message = value.ToString();
                 return false;
             }
 
-            if (xx < scheme.MaxRowsTag && yy >= scheme.MaxColumnTag)
+            if (cellX < scheme.MaxRowsTag && cellY >= scheme.MaxColumnTag)
             {
-                int value = scheme.GetRowTag(yy - scheme.MaxColumnTag)[xx];
+                int value = scheme.GetRowTag(cellY - scheme.MaxColumnTag)[cellX];
                 message = value.ToString();
                 return false;
             }
