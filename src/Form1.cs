@@ -102,7 +102,7 @@ namespace PicrossMobile
                 return;
             }
             RecordData.Load();
-            Record rec = RecordData.FoundRecord(level.Description);
+            Record rec = RecordData.FindRecord(level.Description);
             if (rec == null)
             {
                 labelRecord.Text = "--:--:--";
@@ -133,11 +133,11 @@ namespace PicrossMobile
         {
             if (PicrossGame.Game.MainGame.Field != null)
             {
-                string nDescription;
-                renderer.Click(x, y, out nDescription);
-                if (nDescription != "")
+                string message;
+                renderer.Click(x, y, out message);
+                if (message != "")
                 {
-                    labelTips.Text = nDescription;
+                    labelTips.Text = message;
                 } else 
                 {
                     labelTips.Text = "--";
@@ -163,12 +163,12 @@ namespace PicrossMobile
                 {
                     if (PicrossGame.Game.MainGame.Winner)
                     {
-                        MessageBoxF box2 = new MessageBoxF(DialogBoxType.Winner, PicrossGame.Game.MainGame.TimeElapsed);
+                        MessageBoxF box = new MessageBoxF(DialogBoxType.Winner, PicrossGame.Game.MainGame.TimeElapsed);
                         RecordData.SaveRecord();
                         WriteCurrentRecord();
                         SoundPlayer.PlayVictory();
-                        box2.ShowDialog();
-                        switch (box2.Response)
+                        box.ShowDialog();
+                        switch (box.Response)
                         {
                             case DialogBoxResponse.Replay:
                                 PicrossGame.Game.MainGame.RestartGame();
@@ -226,8 +226,7 @@ namespace PicrossMobile
         {
             if (PicrossGame.Game.MainGame.Field != null)
             {
-                DateTime t = new DateTime();
-                t = t.AddSeconds(System.Convert.ToDouble(PicrossGame.Game.MainGame.TimeElapsed/1000));
+                DateTime t = new DateTime().AddSeconds(PicrossGame.Game.MainGame.TimeElapsed / 1000);
 
                 if (PicrossGame.Game.MainGame.GameOver)
                 {

@@ -63,7 +63,7 @@ namespace PicrossMobile.Tests
             Assert.Equal(BoxState.Tile, Game.MainGame.Field[4, 2]);
             RecordData.SaveRecord();
             RecordData.Load();
-            Record rec = RecordData.FoundRecord("Test Steps");
+            Record rec = RecordData.FindRecord("Test Steps");
             Assert.NotNull(rec);
             Assert.Equal(new DateTime().AddMilliseconds(Game.MainGame.TimeElapsed), rec.Time);
 
@@ -83,11 +83,11 @@ namespace PicrossMobile.Tests
             RecordData.SaveRecord();
             Assert.Single(RecordData.Records);
             DateTime won = new DateTime().AddMilliseconds(Game.MainGame.TimeElapsed);
-            Assert.Equal(won, RecordData.FoundRecord("Test Steps").Time);
+            Assert.Equal(won, RecordData.FindRecord("Test Steps").Time);
 
-            RecordData.FoundRecord("Test Steps").Time = new DateTime();
+            RecordData.FindRecord("Test Steps").Time = new DateTime();
             RecordData.SaveRecord();
-            Assert.Equal(new DateTime(), RecordData.FoundRecord("Test Steps").Time);
+            Assert.Equal(new DateTime(), RecordData.FindRecord("Test Steps").Time);
         }
 
         [Fact]

@@ -64,7 +64,7 @@ namespace PicrossMobile
          {
              DateTime time = new DateTime();
              time = time.AddMilliseconds(Game.MainGame.TimeElapsed);
-             Record rec = FoundRecord(Game.MainGame.Field.Description);
+             Record rec = FindRecord(Game.MainGame.Field.Description);
              if (rec != null)
              {
                  if (rec.Time > time)
@@ -78,7 +78,7 @@ namespace PicrossMobile
 
          }
 
-         public static Record FoundRecord(string name)
+         public static Record FindRecord(string name)
          {
              foreach (Record r in records)
              {

@@ -27,11 +27,11 @@ namespace PicrossMobile
                     }
 
 
-                PicrossNetServices.PicrossNetUpdate Updater = new PicrossMobile.PicrossNetServices.PicrossNetUpdate();
+                PicrossNetServices.PicrossNetUpdate updater = new PicrossMobile.PicrossNetServices.PicrossNetUpdate();
                 if (proxy != null)
-                    Updater.Proxy = proxy;
+                    updater.Proxy = proxy;
                 
-                byte[] data = Updater.GetPack("YOUR_UPDATE_SERVICE_KEY", version);
+                byte[] data = updater.GetPack("YOUR_UPDATE_SERVICE_KEY", version);
                 if (data.Length < 10)
                 {
                     return "No Update Available";

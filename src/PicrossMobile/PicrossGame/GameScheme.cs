@@ -323,16 +323,16 @@ namespace PicrossMobile.PicrossGame
         /// </summary>
         /// <param name="x">posizione casella</param>
         /// <param name="y">posizione casella</param>
-        /// <param name="founded">indica se lo stato della casella è cambiato</param>
-        public bool SetTile(int x, int y, out bool founded)
+        /// <param name="changed">indica se lo stato della casella è cambiato</param>
+        public bool SetTile(int x, int y, out bool changed)
         {
-            founded = false;
+            changed = false;
 
             // se è giusta setto la casella a tile
             if (fieldData[x, y])
             {
                 if (field[x, y] != BoxState.Tile)
-                    founded = true;
+                    changed = true;
 
                 field[x, y] = BoxState.Tile;
                 return true;
@@ -340,7 +340,7 @@ namespace PicrossMobile.PicrossGame
 
             //controllo se posso segnare l'errore
             if (field[x, y] != BoxState.Error)
-                founded = true;
+                changed = true;
 
             field[x, y] = BoxState.Error;
             return false;
